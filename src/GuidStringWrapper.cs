@@ -49,7 +49,7 @@ namespace IXVINIX
         public string GuidToString(string strFormat = "")
         {
             // Guid.ToString treats a null or empty format the same as "D". Any other value,
-            // including a lowercase or multi-character one, throws FormatException, and that
+            // including a multi-character one, throws FormatException, and that
             // failure reaches the COM caller as an error.
             return System.Guid.NewGuid().ToString(strFormat);
         }
