@@ -5,8 +5,8 @@ namespace IXVINIX
     /// <summary>
     /// Simple COM wrapper for the .NET System.Guid type.
     /// </summary>
-    [Guid("8d9b7c29-b458-4439-ae3c-366f88addd40")]
-    [ComClass("8d9b7c29-b458-4439-ae3c-366f88addd40", "3637be28-2fc0-4a6f-86ed-851ca4dae3b7", "30912538-f7c5-43e6-b288-282df909974f")]
+    [Guid(GuidStringWrapper.ClassId)]
+    [ComClass(GuidStringWrapper.ClassId, GuidStringWrapper.InterfaceId, GuidStringWrapper.EventsId)]
     [ClassInterface(ClassInterfaceType.None)]
     public class GuidStringWrapper : GuidStringWrapper._GuidToString
     {
